@@ -1,0 +1,7 @@
+namespace Xft
+{
+    public enum XEventType
+    {
+        TimeScale,
+    }
+}
