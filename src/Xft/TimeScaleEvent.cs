@@ -23,11 +23,10 @@ namespace Xft
         {
             m_elapsedTime += deltaTime;
 
-            var now = m_elapsedTime;
-            UnityEngine.Debug.LogWarning(now);
+            UnityEngine.Debug.LogWarning(m_elapsedTime);
             // Elapsed is divided by TimeScale, so with TimeScale 0.5 and duration 2, normal speed
             // returns once elapsed passes 1.
-            if (now/ m_owner.TimeScale > m_owner.TimeScaleDuration)
+            if (m_elapsedTime / m_owner.TimeScale > m_owner.TimeScaleDuration)
             {
                 UnityEngine.Time.timeScale = 1;
             }
